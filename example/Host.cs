@@ -208,9 +208,9 @@ public class Host
 	{
 		Console.WriteLine(go.name + (go.activeSelf ? " active" : " inactive") + ", tag " + go.tag + ", children ["
 			+ string.Join(", ", Enumerable.Range(0, go.transform.childCount).Select(i => go.transform.GetChild(i).name)) + "]");
-		foreach (Component c in go.GetComponents<Component>())
+		foreach (Component c in go.GetComponents<Component>().Where(c => c.GetType() != typeof(Transform)))
 		{
-			var values = c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Select(f => f.Name + "=" + Format(f.GetValue(c)));
+			var values = c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).Select(f => f.Name + "=" + Format(f.GetValue(c)));
 			if (c is Behaviour b) values = values.Append("enabled=" + Format(b.enabled));
 			Console.WriteLine("  " + c.GetType().Name + ": " + string.Join(" ", values));
 		}
@@ -218,11 +218,12 @@ public class Host
 
 	static string Format(object v)
 	{
+		if (v is Material m && m) return m.name + " " + m.color;
 		if (v is Object o) return o ? o.name : "null";
 		if (v == null) return "null";
 		if (v is bool b) return b ? "true" : "false";
 		if (v is IFormattable f && !(v is Enum)) return f.ToString(null, CultureInfo.InvariantCulture);
-		if (v is string || !(v is IEnumerable)) return v.ToString();
+		if (v is string || !(v is IEnumerable)) return v.ToString() == v.GetType().ToString() ? v.GetType().Name : v.ToString();
 		return "[" + string.Join(", ", ((IEnumerable)v).Cast<object>().Select(Format)) + "]";
 	}
 }

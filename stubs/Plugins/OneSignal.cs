@@ -15,6 +15,7 @@ public static class OneSignal
 		OneSignal.appId = appId;
 		OneSignal.googleProjectNumber = googleProjectNumber;
 		handler = notificationDelegate;
+		UnityEngine.Debug.Log("OneSignal: registered app " + appId + ", project " + googleProjectNumber);
 	}
 
 	public static void EnableInAppAlertNotification(bool enable) { inAppAlerts = enable; }
