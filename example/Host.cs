@@ -20,7 +20,7 @@ public class Host
 	// A line it can't use is answered with one line saying why.
 	public void Run(string line)
 	{
-		string[] words = line.Trim().StartsWith("#") ? new string[0] : line.Split(" # ")[0].Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		string[] words = line.Trim().StartsWith("#") ? new string[0] : line.Split(" # ")[0].Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0) return;
 		try
 		{
@@ -28,7 +28,7 @@ public class Host
 		}
 		catch (Exception e)
 		{
-			Console.WriteLine("? " + line.Trim() + ": " + e.Message);
+			Console.WriteLine("? " + line.Trim() + ": " + (e is IndexOutOfRangeException ? "a value is missing" : e.Message));
 		}
 	}
 

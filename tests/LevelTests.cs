@@ -17,23 +17,14 @@ public class LevelTests : Game
 
 	public LevelTests() { PlayerPrefs.SetInt("SelectedCar", 3); }
 
-	[Fact]
-	public void TheSelectedCarIsTurnedOnAndFollowed()
+	[Theory, InlineData(3, "Car3", "Car0"), InlineData(9, "Car0", "Car3")]
+	public void TheSelectedCarOrElseCar0IsTurnedOnAndFollowed(int selected, string on, string off)
 	{
+		PlayerPrefs.SetInt("SelectedCar", selected);
 		Run(Level + "; frames 1");
-		Assert.Equal((true, false), (Find("Car3").activeSelf, Find("Car0").activeSelf));
-		Assert.Same(Find("Car3"), InGameCarChooser.selectedCar);
-		Assert.Same(Find("Car3").transform.FindChild("CoM"), Get<CamSmoothFollow>("Camera").target);
-	}
-
-	[Fact]
-	public void AnUnknownCarFallsBackToCar0()
-	{
-		PlayerPrefs.SetInt("SelectedCar", 9);
-		Run(Level + "; frames 1");
-		Assert.Equal((false, true), (Find("Car3").activeSelf, Find("Car0").activeSelf));
-		Assert.Same(Find("Car0"), InGameCarChooser.selectedCar);
-		Assert.Same(Find("Car0").transform.FindChild("CoM"), Get<CamSmoothFollow>("Camera").target);
+		Assert.Equal((true, false), (Find(on).activeSelf, Find(off).activeSelf));
+		Assert.Same(Find(on), InGameCarChooser.selectedCar);
+		Assert.Same(Find(on).transform.FindChild("CoM"), Get<CamSmoothFollow>("Camera").target);
 	}
 
 	[Fact]

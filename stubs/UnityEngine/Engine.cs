@@ -32,7 +32,14 @@ namespace UnityEngine
 				}
 			}
 			if (Time.timeScale != 0) Broadcast("FixedUpdate");
-			during?.Invoke();
+			try
+			{
+				during?.Invoke();
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine(e.GetType().Name + ": " + e.Message);
+			}
 			Broadcast("Update");
 			foreach (var call in invokes.Where(c => c.time <= Time.time + 0.0001f).ToList())
 			{
