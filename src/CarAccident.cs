@@ -55,10 +55,11 @@ public class CarAccident : MonoBehaviour {
 		if (adsShow != 0) {
 			GoogleMobileAd.LoadInterstitialAd ();
 		}
-		// The banner-tagged object may lack BannerScript; then banner handling is skipped.
-		if (banner.GetComponent<BannerScript> ()) {
-			banner.GetComponent<BannerScript> ().createBanner ();
-			banner.GetComponent<BannerScript> ().ToDisable ();
+		// The banner kept across loads is BannerScript.Instance, not a tagged copy that destroyed
+		// itself; with no BannerScript, banner handling is skipped.
+		if (BannerScript.Instance) {
+			BannerScript.Instance.createBanner ();
+			BannerScript.Instance.ToDisable ();
 		}
 	}
 
@@ -112,9 +113,16 @@ public class CarAccident : MonoBehaviour {
 		if (loadedAds) {
 			GoogleMobileAd.ShowInterstitialAd ();
 		}
-		if (banner.GetComponent<BannerScript> ()) {
-			banner.GetComponent<BannerScript> ().ToEnable ();
+		if (BannerScript.Instance) {
+			BannerScript.Instance.ToEnable ();
 		}
+	}
+	void OnDestroy () {
+		Debug.Log ("CarAccident.OnDestroy calisti");
+		// The ad events are static, so each car removes the listeners its Awake added.
+		GoogleMobileAd.removeEventListener("on_interstitial_ad_loaded", OnInterstisialsLoaded);
+		GoogleMobileAd.removeEventListener ("on_interstitial_ad_opened", OnInterstisialsOpen);
+		GoogleMobileAd.OnInterstitialLoaded -= OnInterstisialsLoaded2;
 	}
 	public void setSuccessBeforeFail(bool successBeforeFailResult){
 		Debug.Log ("CarAccident.setSuccessBeforeFail calisti");

@@ -102,7 +102,11 @@ public class ColliderScripts : MonoBehaviour {
 		carAcc.setInput();
 		
 		win.SetActive (true);
-		banner.GetComponent<BannerScript>().ToEnable();
+		// The banner kept across loads is BannerScript.Instance: the tagged object found in Awake may
+		// be a copy that destroyed itself, or lack the script.
+		if (BannerScript.Instance) {
+			BannerScript.Instance.ToEnable();
+		}
 
 		// The interstitial waits briefly so the win panel is shown before the ad is requested.
 		Invoke("passLevelFunc",0.05f);

@@ -135,6 +135,10 @@ public class GUI_ControlScript : MonoBehaviour {
 		
 	void FixedUpdate () {
 		Debug.Log("GUI_ControlScript.FixedUpdate calisti");
+		// The first frame's FixedUpdate runs before the invoked wakeMe has found the car.
+		if(carAcc == null){
+			return;
+		}
 
 		if(carAcc.canInput){
 			CarMain.SendInputSteer(playerCar, GetAngle());

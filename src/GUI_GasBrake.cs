@@ -48,6 +48,10 @@ public class GUI_GasBrake : MonoBehaviour {
 	void OnGUI () {
 
 		Debug.Log("GUI_GasBrake.OnGUI calisti");
+		// Until wakeMe has found the car there is nothing to draw.
+		if(carAcc == null){
+			return;
+		}
 
 		if(!carAcc.canInput	|| PauseButton._pauseStatus == true)
 		{
@@ -63,6 +67,9 @@ public class GUI_GasBrake : MonoBehaviour {
 	void Update(){
 
 		Debug.Log("GUI_GasBrake.Update calisti");
+		if(playerCar == null){
+			return;
+		}
 
 		foreach (Touch touch in Input.touches) {
 			
@@ -111,6 +118,9 @@ public class GUI_GasBrake : MonoBehaviour {
 	void FixedUpdate () {
 
 		Debug.Log("GUI_GasBrake.FixedUpdate calisti");
+		if(carAcc == null){
+			return;
+		}
 		// A crash or a passed level stops the car before any pedal input is applied.
 		if(carAcc.crash ){
 			CarMain.StopCar(playerCar);

@@ -157,6 +157,11 @@ public class LanguageChangerSelectCar : MonoBehaviour
 				activeCarMoney = 3000;
 			}   
 			
+			// An image label (langChoser 0) has no Text to show a price on.
+			if (langChoser == 0)
+			{
+				return;
+			}
 			// Start always formats in thousands, so car 10 shows "Buy $2500K" here while
 			// updateCarText shows "Buy $2.5M".
 			GetComponent<Text>().text = "Buy $" + activeCarMoney.ToString() + "K";
@@ -242,6 +247,10 @@ public class LanguageChangerSelectCar : MonoBehaviour
 				activeCarMoney = 3000;
 				tmpCarMoney = 3f;
 			}   
+			if (langChoser == 0)
+			{
+				return;
+			}
 			// Only cars 10 and 11 exceed 1000 and both set tmpCarMoney; any other price above 1000
 			// would show a stale value.
 			if (activeCarMoney > 1000) 

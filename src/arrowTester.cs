@@ -33,8 +33,7 @@ public class arrowTester : MonoBehaviour
 		frenRect = new Rect (((width/13.5f)*2)+19, height - (width/17f) - (width/12f), buttonWidth, buttonWidth);
 		
 		// The car components are fetched after a short delay, presumably so the selected car
-		// exists by then; OnGUI and FixedUpdate dereference carAcc and will fail if it is still
-		// null.
+		// exists by then; until then OnGUI and FixedUpdate do nothing.
 		Invoke("wakeMe", .02f);
 		startWhell = false;
 	}
@@ -49,6 +48,10 @@ public class arrowTester : MonoBehaviour
 	void OnGUI ()
 	{
 		Debug.Log("arrowTester.OnGUI calisti");
+		if (carAcc == null)
+		{
+			return;
+		}
 		if (!carAcc.canInput || PauseButton._pauseStatus)
 		{
 			return;
@@ -141,6 +144,10 @@ public class arrowTester : MonoBehaviour
 	void FixedUpdate ()
 	{
 		Debug.Log("arrowTester.FixedUpdate calisti");
+		if (carAcc == null)
+		{
+			return;
+		}
 		if (startWhell)
 		{
 			if (carAcc.canInput)

@@ -74,7 +74,7 @@ public class LevelTests : Game
 	[Fact]
 	public void PedalsAndGearDriveTheCarAndACrashStopsIt()
 	{
-		Run(Level + Pedals + "; touch 1150 150 Began 1; frames 2");
+		Assert.DoesNotContain("Exception", Run(Level + Pedals + "; touch 1150 150 Began 1; frames 2"));
 		Assert.Equal((1f, 0f), (Car.motor, Car.brake));
 		Run("touch 1150 150 Ended 1; frames 2");
 		Assert.Equal((0f, 0.005f), (Car.motor, Car.brake));
@@ -134,6 +134,14 @@ public class LevelTests : Game
 		Assert.False(levelPass.onYes || levelPass.arkaYes);
 		Run("trigger Rear SpotRear; trigger Front SpotFront; frames 10");
 		Assert.Equal(25, Pref("userMoney"));
+	}
+
+	[Fact]
+	public void ABannerWithoutItsScriptStillLetsTheWinShowTheInterstitial()
+	{
+		Run(Level.Replace("add Banner BannerScript;", "") + Sensors);
+		GoogleMobileAd.LoadInterstitialAd();
+		Assert.Equal(1, Count(Run("trigger Rear SpotRear; trigger Front SpotFront; frames 10"), "Interstitial ad shown"));
 	}
 
 	[Fact]

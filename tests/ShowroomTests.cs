@@ -95,6 +95,13 @@ public class ShowroomTests : Game
 	}
 
 	[Fact]
+	public void AnImageCarLabelShowsNoPriceForACarNotOwned()
+	{
+		PlayerPrefs.SetInt("SelectedCar", 1);
+		Assert.DoesNotContain("Exception", Run("new Label; add Label Image; add Label LanguageChangerSelectCar; frames 1; call Label.LanguageChangerSelectCar.updateCarText"));
+	}
+
+	[Fact]
 	public void PaintingColoursTheCarAndStoresTheColour()
 	{
 		Run("new Car CarMain; add Car Renderer; set Car.Renderer.sharedMaterials body glass; new Transfer carColorTransfer; add Transfer carColizer;"

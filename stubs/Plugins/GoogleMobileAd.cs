@@ -22,6 +22,7 @@ public static class GoogleMobileAd
 
 	public static void Init() { IsInited = true; }
 	public static void addEventListener(string eventName, EventHandlerFunction handler) { listeners.Add((eventName, handler)); }
+	public static void removeEventListener(string eventName, EventHandlerFunction handler) { listeners.Remove((eventName, handler)); }
 
 	static void dispatch(string eventName)
 	{

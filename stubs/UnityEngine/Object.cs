@@ -135,7 +135,11 @@ namespace UnityEngine
 		internal void DestroyTree()
 		{
 			foreach (Transform child in transform.children.ToList()) child.gameObject.DestroyTree();
-			foreach (Component c in components) c.destroyed = true;
+			foreach (Component c in components)
+			{
+				if (c is MonoBehaviour b && b.awoken && !b.destroyed) Engine.Send(b, "OnDestroy");
+				c.destroyed = true;
+			}
 			transform.parent = null;
 			destroyed = true;
 			Engine.objects.Remove(this);
