@@ -25,7 +25,6 @@ public class BannerScript : MonoBehaviour {
 	}
 	public void createBanner(){
 		Debug.Log ("BannerScript.createBanner calisti");
-		var test = GoogleMobileAd.getBanners ();
 		// The ad banner is created once; later calls reuse it and hide it if showing.
 		if (!createdBanner) {
 			banner = GoogleMobileAd.CreateAdBanner (TextAnchor.UpperCenter, GADBannerSize.BANNER);
