@@ -92,8 +92,7 @@ public class ColliderScripts : MonoBehaviour {
 		Debug.Log("bolum parasi"+levelMoney.ToString());
 		// Adds this scene's reward to the saved total; with no "userMoney" key stored yet, GetInt
 		// starts it at 0.
-		int tmp = PlayerPrefs.GetInt("userMoney") + levelMoney;
-		PlayerPrefs.SetInt("userMoney",tmp);
+		PlayerPrefs.SetInt("userMoney",PlayerPrefs.GetInt("userMoney") + levelMoney);
 		Debug.Log("bolum gectikten sonraki para "+PlayerPrefs.GetInt("userMoney").ToString());
 		// Flags are static, so clearing them here keeps a reloaded scene from starting out already
 		// passed.

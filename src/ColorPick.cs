@@ -18,10 +18,10 @@ public class ColorPick : MonoBehaviour {
             float x = Event.current.mousePosition.x - colorPanelRect.x; // mouse pozisyonu x, renk banti x kordinati ve rengi bantidaki kordinati hesapliyoruz
             float y = Event.current.mousePosition.y - colorPanelRect.y;
            
-            int widthPostion = (int) ( x * ( (float) colorPicker.width / colorPanelRect.width) ); // texturedan ilgili rengi almak icin texturedaki pixellerimizi hesapliyoruz.
+            int widthPostion = (int) ( x * ( colorPicker.width / colorPanelRect.width) ); // texturedan ilgili rengi almak icin texturedaki pixellerimizi hesapliyoruz.
             // GUI y grows downward while texture rows grow upward, so y is flipped before it is
             // scaled to pixels.
-            int heightPostion = (int) ( (colorPanelRect.height - y ) * ( (float) colorPicker.height / colorPanelRect.height) );
+            int heightPostion = (int) ( (colorPanelRect.height - y ) * ( colorPicker.height / colorPanelRect.height) );
            
             Color color = colorPicker.GetPixel(widthPostion, heightPostion); //piksellerden rengimizi aliyoruz
             Debug.Log(widthPostion + "||||||" + heightPostion);

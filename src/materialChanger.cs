@@ -34,7 +34,7 @@ public class materialChanger : MonoBehaviour {
 			_mats[i].color = materialColor;
 		}
 		
-		Debug.Log(self.renderer.sharedMaterial.name.ToString());
+		Debug.Log(self.renderer.sharedMaterial.name);
 		
 		// The key is the selected-car index followed by "_CarColour", for example "3_CarColour",
 		// and the value is Color.ToString() text.
