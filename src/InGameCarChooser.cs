@@ -7,7 +7,7 @@ public class InGameCarChooser : MonoBehaviour {
 	/// <summary>
 	/// Static and cleared each Awake, so it holds only the cars of the current scene.
 	/// </summary>
-	public static System.Collections.Generic.IDictionary<string, GameObject> carList = new System.Collections.Generic.Dictionary<string, GameObject>();
+	public static IDictionary<string, GameObject> carList = new Dictionary<string, GameObject>();
 
 	public static GameObject gameCamera;
 	public bool carSelected = false;
@@ -21,24 +21,24 @@ public class InGameCarChooser : MonoBehaviour {
 
 		for(int i=0;i<transform.childCount;i++){
 
-			GameObject c1= transform.GetChild(i).gameObject;
+			GameObject car= transform.GetChild(i).gameObject;
 
 			// Children must be named "Car" plus the saved index, e.g. "Car3"; a missing key gives
 			// index 0.
-			if("Car"+PlayerPrefs.GetInt("SelectedCar") == c1.gameObject.name){
+			if("Car"+PlayerPrefs.GetInt("SelectedCar") == car.gameObject.name){
 
-				c1.gameObject.SetActive(true);
+				car.gameObject.SetActive(true);
 				carSelected =true;
-				selectedCar = c1;
+				selectedCar = car;
 
-				gameCamera.GetComponent<CamSmoothFollow>().target=c1.transform.FindChild("CoM").transform;
+				gameCamera.GetComponent<CamSmoothFollow>().target=car.transform.FindChild("CoM").transform;
 
 			}else{
 
-				c1.gameObject.SetActive(false);
+				car.gameObject.SetActive(false);
 
 			}
-			carList.Add(c1.gameObject.name,c1.gameObject);
+			carList.Add(car.gameObject.name,car.gameObject);
 		}
 
 		// When no child matches, it falls back to "Car0", which must exist or the lookup throws.
