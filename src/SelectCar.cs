@@ -23,13 +23,13 @@ public class SelectCar : MonoBehaviour
 		notEnoughMoneyToBuy.SetActive(false);
 		
 	}
-	public void carSelect(int myCar,string wPosition)
+	public void carSelect(int myCar,string direction)
 	{
 		Debug.Log("SelectCar.carSelect calisti");
 		int carCount = Cars.Length;
 		// Going back from car 0 wraps to the last car. Going forward from the last car wraps to 0,
 		// e.g. with 12 cars, 11 forward gives 0.
-		if (wPosition == "back") { 
+		if (direction == "back") { 
 			
 			if (myCar == 0) { myCar = carCount-1; }
 			else
@@ -66,10 +66,10 @@ public class SelectCar : MonoBehaviour
 		carSelect(-1, "back");
 	}
 	
-	public void ChangeCar(string whyPosition)
+	public void ChangeCar(string direction)
 	{
 		Debug.Log("SelectCar.ChangeCar calisti");
-	carSelect(PlayerPrefs.GetInt("SelectedCar"), whyPosition);
+	carSelect(PlayerPrefs.GetInt("SelectedCar"), direction);
 	}
 	
 	public void SelectButton()
