@@ -36,8 +36,8 @@ public class LanguageChangerSelectCar : MonoBehaviour
 	
 	private Text carText;
 	private Image carImage;
-	private string tmpOrgText;
-	private Sprite tmpOrgImage;
+	private string localizedText;
+	private Sprite localizedImage;
 	
     /// <summary>
     /// The localized sprite and text are cached here, so updateCarText depends on Start having run
@@ -57,43 +57,43 @@ public class LanguageChangerSelectCar : MonoBehaviour
 		isBoughtActiveCar = PlayerPrefs.GetInt(strBoughtStatus);
 		if(langu == 0)
 		{
-			tmpOrgImage = English;
-			tmpOrgText = English_Text;
+			localizedImage = English;
+			localizedText = English_Text;
 		}
 		if(langu == 1)
 		{
-			tmpOrgImage = Turkish;
-			tmpOrgText = Turkish_Text;
+			localizedImage = Turkish;
+			localizedText = Turkish_Text;
 		}
 		if(langu == 2)
 		{
-			tmpOrgImage = Russian;
-			tmpOrgText = Russian_Text;
+			localizedImage = Russian;
+			localizedText = Russian_Text;
 		}
 		if(langu == 3)
 		{
-			tmpOrgImage = Portuguese;
-			tmpOrgText = Portuguese_Text;
+			localizedImage = Portuguese;
+			localizedText = Portuguese_Text;
 		}
 		if(langu == 4)
 		{
-			tmpOrgImage = German;
-			tmpOrgText = German_Text;
+			localizedImage = German;
+			localizedText = German_Text;
 		}
 		if(langu == 5)
 		{
-			tmpOrgImage = French;
-			tmpOrgText = French_Text;
+			localizedImage = French;
+			localizedText = French_Text;
 		}
 		if(langu == 6)
 		{
-			tmpOrgImage = Spanish;
-			tmpOrgText = Spanish_Text;
+			localizedImage = Spanish;
+			localizedText = Spanish_Text;
 		}
 		if(langu == 7)
 		{
-			tmpOrgImage = Italian;
-			tmpOrgText = Italian_Text;
+			localizedImage = Italian;
+			localizedText = Italian_Text;
 		}
 		
 		// Car 0 always counts as owned whatever its stored flag says.
@@ -101,11 +101,11 @@ public class LanguageChangerSelectCar : MonoBehaviour
 		{
 			if (langChoser == 0) 
 			{
-				GetComponent<Image>().sprite = tmpOrgImage;
+				GetComponent<Image>().sprite = localizedImage;
 			} 
 			else 
 			{
-				GetComponent<Text>().text = tmpOrgText;
+				GetComponent<Text>().text = localizedText;
 			}
 		}
 		else
@@ -188,12 +188,12 @@ public class LanguageChangerSelectCar : MonoBehaviour
 			if (langChoser == 0) 
 			{
 				Debug.Log ("langchooser 0");
-				carImage.sprite = tmpOrgImage;
+				carImage.sprite = localizedImage;
 			} 
 			else 
 			{
 				Debug.Log ("langchooser 1");
-				carText.text = tmpOrgText;
+				carText.text = localizedText;
 			}
 		}
 		else
